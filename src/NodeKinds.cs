@@ -1,0 +1,9 @@
+/// <summary>
+/// The kinds of the program's tree nodes.
+/// </summary>
+static class NodeKinds
+{
+    public enum NodeKind
+    {
+    }
+}
