@@ -69,9 +69,8 @@ public sealed class FormModifyGPSRATIONALTag : Form
             double.TryParse(this.textBoxValue1.Text, out result);
             double.TryParse(this.textBoxValue2.Text, out num2);
             double.TryParse(this.textBoxValue3.Text, out num3);
-            // Degrees and minutes go in as "n/1" text, so their boxes must hold whole numbers,
-            // which their KeyPress filter and int.Parse normalising keep. Seconds may be
-            // fractional and go in as a double.
+            // Degrees and minutes go in as "n/1" text, which smethod_4 also takes with a decimal
+            // part, such as minutes of "30.5". Seconds may be fractional and go in as a double.
             byte[] buffer = Exif.GPSRational.smethod_0(Exif.URational.smethod_4(this.textBoxValue1.Text + "/1"), Exif.URational.smethod_4(this.textBoxValue2.Text + "/1"), Exif.URational.smethod_2(num3));
             tag.imethod_3(buffer);
             tag.imethod_5(this.gpsrationalexifTag_0.imethod_24(buffer));
@@ -117,7 +116,7 @@ public sealed class FormModifyGPSRATIONALTag : Form
 
     private void digitTextBox2_KeyPress(object sender, KeyPressEventArgs e)
     {
-        string currencyDecimalSeparator = System.Globalization.NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator;
+        string currencyDecimalSeparator = System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
         // Only the first character of the culture's decimal separator is accepted, and only when
         // the box holds none yet. Backspace always passes.
         if (!char.IsDigit(e.KeyChar) && ((e.KeyChar != currencyDecimalSeparator.ToCharArray()[0]) || (this.digitTextBox2.Text.IndexOf(currencyDecimalSeparator) != -1)))
@@ -135,7 +134,7 @@ public sealed class FormModifyGPSRATIONALTag : Form
         bool refresh = false;
         try
         {
-            currencyDecimalSeparator = System.Globalization.NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator;
+            currencyDecimalSeparator = System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
             // A separator as the first or last character means the user is still typing a number
             // such as "12.". Reformatting now would strip it, so the box is left alone and the
             // other forms are not refreshed.
@@ -170,7 +169,7 @@ public sealed class FormModifyGPSRATIONALTag : Form
 
     private void digitTextBox3_KeyPress(object sender, KeyPressEventArgs e)
     {
-        string currencyDecimalSeparator = System.Globalization.NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator;
+        string currencyDecimalSeparator = System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
         if (!char.IsDigit(e.KeyChar) && ((e.KeyChar != currencyDecimalSeparator.ToCharArray()[0]) || (this.digitTextBox3.Text.IndexOf(currencyDecimalSeparator) != -1)))
         {
             if (e.KeyChar != '\b')
@@ -186,7 +185,7 @@ public sealed class FormModifyGPSRATIONALTag : Form
         bool refresh = false;
         try
         {
-            currencyDecimalSeparator = System.Globalization.NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator;
+            currencyDecimalSeparator = System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
             if ((this.digitTextBox3.Text.IndexOf(currencyDecimalSeparator) != 0) && (this.digitTextBox3.Text.IndexOf(currencyDecimalSeparator) != (this.digitTextBox3.TextLength - 1)))
             {
                 this.digitTextBox3.Text = double.Parse(this.digitTextBox3.Text).ToString();
@@ -241,7 +240,9 @@ public sealed class FormModifyGPSRATIONALTag : Form
         // When the tag holds no value, the boxes keep their designer default of "0".
         if (this.gpsrationalexifTag_0.imethod_22() != null)
         {
+            this.updating = true;
             this.UpdateFromDegreesMinutesSeconds(this.gpsrationalexifTag_0.method_5().method_0().method_0(), this.gpsrationalexifTag_0.method_5().method_2().method_0(), this.gpsrationalexifTag_0.method_5().method_4().method_0());
+            this.updating = false;
         }
         this.textBoxDescription.Text = tag.imethod_20();
         // This sets the initial enabled state to match the radio button checked in the designer,
@@ -631,7 +632,7 @@ public sealed class FormModifyGPSRATIONALTag : Form
 
     private void textBoxValue2_KeyPress(object sender, KeyPressEventArgs e)
     {
-        string currencyDecimalSeparator = System.Globalization.NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator;
+        string currencyDecimalSeparator = System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
         // The filter allows a decimal separator here, but the TextChanged handler parses with
         // int.Parse. Text with a separator therefore hits the catch and is kept unnormalised.
         if (!char.IsDigit(e.KeyChar) && ((e.KeyChar != currencyDecimalSeparator.ToCharArray()[0]) || (this.textBoxValue2.Text.IndexOf(currencyDecimalSeparator) != -1)))
@@ -673,7 +674,7 @@ public sealed class FormModifyGPSRATIONALTag : Form
 
     private void textBoxValue3_KeyPress(object sender, KeyPressEventArgs e)
     {
-        string currencyDecimalSeparator = System.Globalization.NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator;
+        string currencyDecimalSeparator = System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
         if (!char.IsDigit(e.KeyChar) && ((e.KeyChar != currencyDecimalSeparator.ToCharArray()[0]) || (this.textBoxValue3.Text.IndexOf(currencyDecimalSeparator) != -1)))
         {
             if (e.KeyChar != '\b')
@@ -689,7 +690,7 @@ public sealed class FormModifyGPSRATIONALTag : Form
         bool refresh = false;
         try
         {
-            currencyDecimalSeparator = System.Globalization.NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator;
+            currencyDecimalSeparator = System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
             // Same trailing and leading separator rule as the decimal-minutes box. While a
             // separator sits at either end, the other forms are not refreshed.
             if ((this.textBoxValue3.Text.IndexOf(currencyDecimalSeparator) != 0) && (this.textBoxValue3.Text.IndexOf(currencyDecimalSeparator) != (this.textBoxValue3.TextLength - 1)))

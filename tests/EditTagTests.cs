@@ -101,12 +101,20 @@ public class EditTagTests
         Assert.True(tag.imethod_0());
         Assert.Equal(new byte[] { 45, 0, 0, 0, 1, 0, 0, 0, 30, 0, 0, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0xE8, 3, 0, 0 }, tag.imethod_2());
         Assert.Equal(new[] { 45.0, 30.0, 0.0 }, new[] { tag.method_5().method_0().method_0(), tag.method_5().method_2().method_0(), tag.method_5().method_4().method_0() });
+        using (FormModifyGPSRATIONALTag form = Show(tag))
+        {
+            Box(form, "textBoxValue2").Text = "30.5";
+            ((Button)Box(form, "buttonOk")).PerformClick();
+        }
+        Assert.Equal(30.5, tag.method_5().method_2().method_0());
     }
 
-    [Fact]
-    public void Ok_WithoutEdits_LeavesTheTagAndItsFlag()
+    [Theory]
+    [InlineData("36/1")]
+    [InlineData("98/3")]
+    public void Ok_WithoutEdits_LeavesTheTagAndItsFlag(string seconds)
     {
-        GPSRATIONALExifTag tag = Tag(2, "12/1", "30/1", "36/1");
+        GPSRATIONALExifTag tag = Tag(2, "52/1", "4/1", seconds);
         byte[] bytes = tag.imethod_2();
         object value = tag.imethod_22();
         using (FormModifyGPSRATIONALTag form = Show(tag))

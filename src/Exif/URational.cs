@@ -31,12 +31,18 @@ namespace Exif
         }
 
         /// <summary>
-        /// Parses "numerator/denominator" text.
+        /// Parses "numerator/denominator" text. A numerator with a decimal part, such as the
+        /// dialog's "30.5/1", goes in through smethod_2.
         /// </summary>
         public static URational smethod_4(string text)
         {
             string[] parts = text.Split('/');
-            return new URational(uint.Parse(parts[0]), uint.Parse(parts[1]));
+            uint numerator;
+            if (!uint.TryParse(parts[0], out numerator))
+            {
+                return smethod_2(double.Parse(parts[0]) / uint.Parse(parts[1]));
+            }
+            return new URational(numerator, uint.Parse(parts[1]));
         }
     }
 }
