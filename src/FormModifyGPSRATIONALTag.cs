@@ -144,7 +144,7 @@ public sealed class FormModifyGPSRATIONALTag : Form
                 if (double.Parse(this.digitTextBox2.Text) > 60.0)
                 {
                     // Minutes are clamped at 60, inclusive.
-                    this.digitTextBox2.Text = "60".ToString();
+                    this.digitTextBox2.Text = "60";
                 }
                 refresh = true;
             }
@@ -652,7 +652,7 @@ public sealed class FormModifyGPSRATIONALTag : Form
             this.textBoxValue2.Text = int.Parse(this.textBoxValue2.Text).ToString();
             if (int.Parse(this.textBoxValue2.Text) > 60)
             {
-                this.textBoxValue2.Text = "60".ToString();
+                this.textBoxValue2.Text = "60";
             }
         }
         catch
@@ -698,7 +698,7 @@ public sealed class FormModifyGPSRATIONALTag : Form
                 this.textBoxValue3.Text = double.Parse(this.textBoxValue3.Text).ToString();
                 if (double.Parse(this.textBoxValue3.Text) > 60.0)
                 {
-                    this.textBoxValue3.Text = "60".ToString();
+                    this.textBoxValue3.Text = "60";
                 }
                 refresh = true;
             }
